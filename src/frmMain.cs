@@ -40,10 +40,9 @@ namespace Alchemoney
             // New source data makes the cache stale.
             _potionCacheDirty = true;
             lstIngredients.DataSource = null;
-            // Effects load outside the try, so a bad effects file throws out of form load.
-            _effects.LoadFromFile("effects.csv");
             try
             {
+                _effects.LoadFromFile("effects.csv");
                 _ingredients.LoadFromFile("ingredients.csv", this._effects);
             }
             catch (Exception ex)
@@ -55,14 +54,14 @@ namespace Alchemoney
         }
 
         /// <summary>
-        /// ItemCheck fires before the check state changes, so the recalculated list reflects the
-        /// previous state.
+        /// ItemCheck fires before the check state changes, so the recalculation is posted to run
+        /// once the new state has taken effect.
         /// </summary>
         void lstIngredients_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             if (!_updatingAllIngredients)
             {
-                this.Recalculate();
+                this.BeginInvoke((MethodInvoker)this.Recalculate);
             }
         }
 
