@@ -37,7 +37,9 @@ namespace Alchemoney
 
         private void LoadSourceData()
         {
-            // New source data makes the cache stale.
+            // New source data makes the cache stale; a build still pending from startup is finished
+            // first, so the next Recalculate builds from the new data instead of reusing it.
+            if (_rebuildTask != null) RebuildPotionCache();
             _potionCacheDirty = true;
             lstIngredients.DataSource = null;
             try
@@ -178,7 +180,9 @@ namespace Alchemoney
 
         private void chk3Ingredients_CheckedChanged(object sender, EventArgs e)
         {
-            // Pairs-only and three-ingredient results differ, so the cache must be rebuilt.
+            // Pairs-only and three-ingredient results differ, so the cache must be rebuilt, not
+            // taken from a build still pending from startup.
+            if (_rebuildTask != null) RebuildPotionCache();
             _potionCacheDirty = true;
             this.Recalculate();
         }
