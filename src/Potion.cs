@@ -9,7 +9,7 @@ namespace Alchemoney
     /// </summary>
     public class Potion : IComparable<Potion>
     {
-        public int IngredientHash;
+        public long IngredientHash;
        
         /// <summary>
         /// Potions built by Mix keep these ingredients ordered by Id.
@@ -109,13 +109,13 @@ namespace Alchemoney
 
         public void UpdateIngredientHash()
         {
-            // Ids plus one pack into bytes: Ids 2 and 5 give 3<<8|6 = 774. Ids up to 254 keep
-            // pairs distinct.
-            IngredientHash = (this._ingredients[0].Id + 1) << 8 | (this._ingredients[1].Id + 1);
+            // Ids plus one pack into 16 bits each: Ids 2 and 5 give 3<<16|6 = 196614. Ids up to
+            // 65534 keep potions distinct, and pairs stay below every three-ingredient hash.
+            IngredientHash = (long)(this._ingredients[0].Id + 1) << 16 | (long)(this._ingredients[1].Id + 1);
             if (this._ingredients.Count > 2)
             {
-                // A third Id shifts the pair up 16 bits: 774<<16|ingredient Id+1.
-                IngredientHash = IngredientHash << 16 | (this._ingredients[2].Id + 1);
+                // A third Id shifts the pair up 16 bits: 196614<<16|ingredient Id+1.
+                IngredientHash = IngredientHash << 16 | (long)(this._ingredients[2].Id + 1);
             }
         }
         #region properties
@@ -155,7 +155,7 @@ namespace Alchemoney
         public int CompareTo(Potion other)
         {
             // Orders potions by ingredient hash so AddUnique can binary search.
-            return IngredientHash - other.IngredientHash;
+            return IngredientHash.CompareTo(other.IngredientHash);
         }
         #endregion
     }

@@ -97,6 +97,18 @@ public class AlchemoneyTests : IDisposable
         Use3(true);
         Assert.Equal(9, Rows().Length);
         Assert.Equal(9, Rows().Distinct().Count());
+        string[] nine = Rows();
+
+        // 125 ingredients that share no effect, then Giant's Toe and Dog: the other four get Ids
+        // 127 to 130, where a three-ingredient hash packed into an int turned negative.
+        string[] fill = Enumerable.Range(0, 125).Select(i => "F" + i).ToArray();
+        string[] six = Ingredients.Split('\n');
+        File.AppendAllText("effects.csv", string.Concat(fill.Select(f => f + "," + f + ",1\n")));
+        File.WriteAllLines("ingredients.csv", fill.Select(f => f + ",1," + f + "," + f + "," + f + "," + f)
+            .Concat(new[] { 4, 5, 1, 2, 3, 6 }.Select(i => six[i])));
+        Menu("mniReloadSourceData");
+        Menu("mniIngredientsCheckAll");
+        Assert.Equal(nine, Rows());
     }
 
     [Fact]
