@@ -109,9 +109,16 @@ namespace Alchemoney
                 _rebuildTask = StartRebuildPotionTask();
             }
 
-            // Waiting here blocks the UI thread; an exception in the task is rethrown here.
-            Task.WaitAll(new Task[] { _rebuildTask });
-            _rebuildTask = null;
+            // Waiting here blocks the UI thread; an exception in the task is rethrown here, and the
+            // cache stays dirty so the next call starts a new build.
+            try
+            {
+                Task.WaitAll(new Task[] { _rebuildTask });
+            }
+            finally
+            {
+                _rebuildTask = null;
+            }
             this._potionCacheDirty = false;
         }
 
