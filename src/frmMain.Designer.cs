@@ -93,7 +93,7 @@ namespace Alchemoney
             this.splitMain.Size = new System.Drawing.Size(960, 500);
             this.splitMain.SplitterDistance = global::Alchemoney.Properties.Settings.Default.SplitterPos;
             this.splitMain.TabIndex = 2;
-            this.splitMain.SplitterMoved += new System.Windows.Forms.SplitterEventHandler(this.splitContainer1_SplitterMoved);
+            this.splitMain.SplitterMoved += new System.Windows.Forms.SplitterEventHandler(this.splitMain_SplitterMoved);
             // 
             // lstIngredients
             // 
@@ -220,7 +220,7 @@ namespace Alchemoney
             this.Name = "frmMain";
             this.Text = "Alchemoney: Skyrim Potion Combiner";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.Shown += new System.EventHandler(this.frmMain_Shown);
             this.mnuIngredients.ResumeLayout(false);
             this.splitMain.Panel1.ResumeLayout(false);

@@ -30,7 +30,7 @@ namespace Alchemoney
         bool _potionCacheDirty = true;
         PotionList _potionCache = new PotionList();
 
-        void Form1_Load(object sender, EventArgs e)
+        void frmMain_Load(object sender, EventArgs e)
         {
             this.LoadSourceData();
         }
@@ -199,7 +199,7 @@ namespace Alchemoney
             Alchemoney.Properties.Settings.Default.Save();
         }
 
-        private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
+        private void splitMain_SplitterMoved(object sender, SplitterEventArgs e)
         {
             Alchemoney.Properties.Settings.Default.SplitterPos = this.splitMain.SplitterDistance;
         }
