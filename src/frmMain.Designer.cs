@@ -31,7 +31,7 @@ namespace Alchemoney
             this.colEffects = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCost = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.potionBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlBottom = new System.Windows.Forms.Panel();
             this.btnQtd = new System.Windows.Forms.Button();
             this.chk3Ingredients = new System.Windows.Forms.CheckBox();
             this.lblLoadTime = new System.Windows.Forms.Label();
@@ -42,7 +42,7 @@ namespace Alchemoney
             this.splitMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdResults)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.potionBindingSource)).BeginInit();
-            this.panel1.SuspendLayout();
+            this.pnlBottom.SuspendLayout();
             this.SuspendLayout();
             // 
             // mnuIngredients
@@ -89,7 +89,7 @@ namespace Alchemoney
             // splitMain.Panel2
             // 
             this.splitMain.Panel2.Controls.Add(this.grdResults);
-            this.splitMain.Panel2.Controls.Add(this.panel1);
+            this.splitMain.Panel2.Controls.Add(this.pnlBottom);
             this.splitMain.Size = new System.Drawing.Size(960, 500);
             this.splitMain.SplitterDistance = global::Alchemoney.Properties.Settings.Default.SplitterPos;
             this.splitMain.TabIndex = 2;
@@ -165,16 +165,16 @@ namespace Alchemoney
             this.potionBindingSource.DataSource = typeof(Alchemoney.Potion);
             this.potionBindingSource.Sort = "";
             // 
-            // panel1
+            // pnlBottom
             // 
-            this.panel1.Controls.Add(this.btnQtd);
-            this.panel1.Controls.Add(this.chk3Ingredients);
-            this.panel1.Controls.Add(this.lblLoadTime);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Location = new System.Drawing.Point(0, 463);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(700, 37);
-            this.panel1.TabIndex = 2;
+            this.pnlBottom.Controls.Add(this.btnQtd);
+            this.pnlBottom.Controls.Add(this.chk3Ingredients);
+            this.pnlBottom.Controls.Add(this.lblLoadTime);
+            this.pnlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlBottom.Location = new System.Drawing.Point(0, 463);
+            this.pnlBottom.Name = "pnlBottom";
+            this.pnlBottom.Size = new System.Drawing.Size(700, 37);
+            this.pnlBottom.TabIndex = 2;
             // 
             // btnQtd
             // 
@@ -229,8 +229,8 @@ namespace Alchemoney
             this.splitMain.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grdResults)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.potionBindingSource)).EndInit();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.pnlBottom.ResumeLayout(false);
+            this.pnlBottom.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -243,7 +243,7 @@ namespace Alchemoney
         private System.Windows.Forms.ToolStripMenuItem mniReloadSourceData;
         private System.Windows.Forms.SplitContainer splitMain;
         private System.Windows.Forms.CheckedListBox lstIngredients;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel pnlBottom;
         private System.Windows.Forms.CheckBox chk3Ingredients;
         private System.Windows.Forms.Label lblLoadTime;
         private System.Windows.Forms.DataGridView grdResults;
