@@ -91,7 +91,7 @@ namespace Alchemoney
             {
                 result.AddIngredient(ing);
             }
-            else if (this._ingredients[1].CompareTo(ing) < 0) // potion.Ing[1].Id < itemToUse.Id
+            else if (this._ingredients[1].CompareTo(ing) < 0) // _ingredients[1].Id < ing.Id
             {
                 result.AddIngredient(this._ingredients[1]);
                 result.AddIngredient(ing);

@@ -31,9 +31,9 @@ namespace Alchemoney
         {
             this.RemoveAll(delegate(Potion p) { return p.Ingredients.Contains(ing); });
         }
-        public void RemoveIngredient(int Id)
+        public void RemoveIngredient(int id)
         {
-            this.RemoveAll(delegate(Potion p) { return p.Ingredients.Exists( i => i.Id == Id); });
+            this.RemoveAll(delegate(Potion p) { return p.Ingredients.Exists( i => i.Id == id); });
         }
 
         /// <summary>
