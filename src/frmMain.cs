@@ -87,9 +87,7 @@ namespace Alchemoney
                 // Any potion using an unchecked ingredient is dropped.
                 if (lstIngredients.GetItemCheckState(i) != CheckState.Checked)
                 {
-                    Ingredient ing = (Ingredient)lstIngredients.Items[i];
-
-                    pl.RemoveIngredient(ing);
+                    pl.RemoveIngredient((Ingredient)lstIngredients.Items[i]);
                 }
             }
 
@@ -113,7 +111,7 @@ namespace Alchemoney
             // cache stays dirty so the next call starts a new build.
             try
             {
-                Task.WaitAll(new Task[] { _rebuildTask });
+                _rebuildTask.Wait();
             }
             finally
             {
